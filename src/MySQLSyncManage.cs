@@ -1,4 +1,3 @@
-using DevExpress.Data.DataProcessing;
 using MAS.Framework.DataAccess;
 using MAS.Framework.Utils.Configurations;
 using MAS.Framework.Utils.DosCmd;

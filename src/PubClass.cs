@@ -1,6 +1,5 @@
 using MAS.Framework.Utils.Configurations;
 using MAS.Framework.Utils.Cryptography;
-using MAS.Framework.Utils.File;
 using MAS.Framework.Utils.Log;
 using MySql.Data.MySqlClient;
 using System;

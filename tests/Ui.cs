@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Basic.MySQLManageClient.Tests
+{
+    /// <summary>
+    /// Starts the program once for all tests through its own Main, in this process, and drives its
+    /// windows as a user does. Under Mono the program's folder (Application.StartupPath) comes from
+    /// the process's first argument, so that is made the program's copy in the test output, beside
+    /// its config and MySqlFile.
+    /// </summary>
+    static class Ui
+    {
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        private static readonly Lazy<MainForm> main = new Lazy<MainForm>(Start);
+
+        public static MainForm Main { get { return main.Value; } }
+
+        private static MainForm Start()
+        {
+            mono_runtime_set_main_args(1, new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Basic.MySQLManageClient.exe") });
+            Thread thread = new Thread(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            WaitUntil(() => InfoManager.mainform != null && InfoManager.mainform.IsHandleCreated);
+            return InfoManager.mainform;
+        }
+
+        /// <summary>Runs SQL on the local server with the program's settings.</summary>
+        public static object Sql(string sql)
+        {
+            return Main != null ? MySqlHelper.ExecuteScalar(PubClass.LocalConnectString, sql) : null;
+        }
+
+        public static void WaitUntil(Func<bool> condition, int seconds = 240)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) throw new TimeoutException();
+                Thread.Sleep(100);
+            }
+        }
+
+        public static T WaitFor<T>(Func<T> probe) where T : class
+        {
+            T found = null;
+            WaitUntil(() => (found = probe()) != null);
+            return found;
+        }
+
+        public static T On<T>(Control control, Func<T> func)
+        {
+            return (T)control.Invoke(func);
+        }
+
+        public static void On(Control control, Action action)
+        {
+            control.Invoke(action);
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static string[] Lines()
+        {
+            return On(Main, () => Main.listBoxControl1.Items.Cast<object>().Select(item => item.ToString()).ToArray());
+        }
+
+        /// <summary>Clicks a menu entry without waiting, since it may open a dialog.</summary>
+        public static void Click(Form form, string item)
+        {
+            form.BeginInvoke(new Action(() => form.MainMenuStrip.Items.Find(item, true)[0].PerformClick()));
+        }
+
+        /// <summary>Presses a button without waiting, since it may open a dialog.</summary>
+        public static void Press(Form form, string button)
+        {
+            form.BeginInvoke(new Action(() => Find<Button>(form, button).PerformClick()));
+        }
+
+        public static T WaitForm<T>() where T : Form
+        {
+            return WaitFor(() => On(Main, () => Application.OpenForms.OfType<T>().FirstOrDefault()));
+        }
+
+        /// <summary>Waits for a message box, closes it and returns its text.</summary>
+        public static string CloseMessageBox()
+        {
+            Form box = WaitFor(() => On(Main, () => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm")));
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            box.Invoke(new Action(box.Close));
+            WaitUntil(() => !On(Main, () => Application.OpenForms.Cast<Form>().Contains(box)));
+            return text;
+        }
+
+        /// <summary>Opens frmRestore from the main window's menu entry.</summary>
+        public static frmRestore OpenRestore(string item)
+        {
+            Click(Main, item);
+            return WaitForm<frmRestore>();
+        }
+
+        /// <summary>Waits for the form's job to end, then closes the form.</summary>
+        public static void Close(frmRestore form)
+        {
+            WaitUntil(() => !On(form, () => Find<ProgressBar>(form, "progressBar1").Visible));
+            On(form, form.Close);
+            WaitUntil(() => !On(Main, () => Application.OpenForms.Cast<Form>().Contains(form)));
+        }
+    }
+}
