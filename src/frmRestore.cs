@@ -67,7 +67,7 @@ namespace Basic.MySQLManageClient
                     tlbRestore.Visible = true;
 
                     // This is the folder of the executable, without the trailing backslash.
-                    string strPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+                    string strPath = Application.StartupPath;
                     txtFileName.Text = strPath + "\\MySqlFile\\" + PubClass.InitDbFileName;
 
                     // If the file is missing, the return leaves the address editable and lblInfo
@@ -644,7 +644,7 @@ namespace Basic.MySQLManageClient
                 if (!CheckValid()) return;
 
                 string connstr = string.Format(" Server={0};Database={1};User ID={2};Password={3};", txtIP.Text, "information_schema", txtUserName.Text, txtPassWord.Text);
-                if (Type == 5) //导出
+                if (Type == 5 || Type == 7) //导出/删除数据
                 {
                     frmSelectTable select = new frmSelectTable(connstr, txtDataBaseName.Text.Trim());
                     select.ShowDialog();
