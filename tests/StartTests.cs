@@ -6,11 +6,15 @@ namespace Basic.MySQLManageClient.Tests
 {
     public class StartTests
     {
+        public StartTests()
+        {
+            Ui.Reset();
+        }
+
         [Fact]
         public void InfoShowLandsInTheListOfTheStartedMainWindow()
         {
             string message = "started " + Guid.NewGuid();
-            Assert.NotNull(Ui.Main);
 
             InfoManager.InfoShow(message);
 
@@ -22,7 +26,6 @@ namespace Basic.MySQLManageClient.Tests
         public void InfoShowSkipsWhatTheNewestLineHolds()
         {
             string message = "twice " + Guid.NewGuid();
-            Assert.NotNull(Ui.Main);
             InfoManager.InfoShow(message);
             Ui.WaitUntil(() => Ui.Lines().Last().EndsWith(message));
 

@@ -41,10 +41,29 @@ namespace Basic.MySQLManageClient.Tests
         /// <summary>Runs SQL on the local server with the program's settings.</summary>
         public static object Sql(string sql)
         {
-            return Main != null ? MySqlHelper.ExecuteScalar(PubClass.LocalConnectString, sql) : null;
+            return MySqlHelper.ExecuteScalar(PubClass.LocalConnectString, sql);
         }
 
-        public static void WaitUntil(Func<bool> condition, int seconds = 240)
+        /// <summary>The log file the program's log4net settings write, beside the program.</summary>
+        public static string Log()
+        {
+            using (FileStream stream = new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", "MySQLManageClient.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
+        /// <summary>Starts the program if need be, and closes what an earlier test left open.</summary>
+        public static void Reset()
+        {
+            foreach (Form form in On(Main, () => Application.OpenForms.Cast<Form>().Reverse().ToArray()))
+            {
+                if (form != Main) form.Invoke(new Action(form.Close));
+            }
+        }
+
+        public static void WaitUntil(Func<bool> condition, int seconds = 60)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
@@ -81,10 +100,28 @@ namespace Basic.MySQLManageClient.Tests
             return On(Main, () => Main.listBoxControl1.Items.Cast<object>().Select(item => item.ToString()).ToArray());
         }
 
-        /// <summary>Clicks a menu entry without waiting, since it may open a dialog.</summary>
+        /// <summary>Opens the entry's menu and clicks the entry, without waiting: it may open a dialog.</summary>
         public static void Click(Form form, string item)
         {
-            form.BeginInvoke(new Action(() => form.MainMenuStrip.Items.Find(item, true)[0].PerformClick()));
+            form.BeginInvoke(new Action(() =>
+            {
+                ToolStripItem entry = FindItem(form.MainMenuStrip.Items, item);
+                ToolStripMenuItem menu = entry.OwnerItem as ToolStripMenuItem;
+                if (menu != null) menu.ShowDropDown();
+                entry.PerformClick();
+            }));
+        }
+
+        /// <summary>Mono's ToolStripItemCollection.Find does not look into drop-downs.</summary>
+        private static ToolStripItem FindItem(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripMenuItem menu = item as ToolStripMenuItem;
+                ToolStripItem found = item.Name == name ? item : menu == null ? null : FindItem(menu.DropDownItems, name);
+                if (found != null) return found;
+            }
+            return null;
         }
 
         /// <summary>Presses a button without waiting, since it may open a dialog.</summary>
