@@ -72,8 +72,9 @@ namespace Basic.MySQLManageClient.Tests
             Assert.Equal("开始时间不能大于结束时间，请重新选择备份日期！", Ui.CloseMessageBox());
             Assert.False(picker.blnOK);
             Ui.Press(picker, "btn_cancel");
-            Ui.Close(form);
+            Ui.WaitUntil(() => !picker.Visible);
             Assert.Equal("", Ui.On(form, () => Ui.Find<TextBox>(form, "txtTables").Text));
+            Ui.Close(form);
         }
 
         private static string Sorted(string tables)

@@ -64,7 +64,7 @@ namespace Basic.MySQLManageClient.Tests
             frmRestore form = Ui.OpenRestore("tlbRestoreDb");
             Fill(form, "t_restore", file);
 
-            Ui.Click(form, "tlbRestore");
+            Ui.Run(form, "tlbRestore");
 
             Assert.Equal("还原数据库t_restore成功", Ui.CloseMessageBox());
             Ui.Close(form);
@@ -77,7 +77,7 @@ namespace Basic.MySQLManageClient.Tests
             Ui.Sql("DROP DATABASE IF EXISTS `" + PubClass.SyncDataBase + "`; DROP USER IF EXISTS 'dravolio'@'%'");
             frmRestore form = Ui.OpenRestore("tlbInitDb");
 
-            Ui.Click(form, "tlbRestore");
+            Ui.Run(form, "tlbRestore");
 
             Assert.Equal("还原数据库" + PubClass.SyncDataBase + "成功", Ui.CloseMessageBox());
             Ui.Close(form);
@@ -93,7 +93,7 @@ namespace Basic.MySQLManageClient.Tests
             frmRestore form = Ui.OpenRestore("tlbBackDb");
             Fill(form, "t_backup", file);
 
-            Ui.Click(form, "tlbBack");
+            Ui.Run(form, "tlbBack");
 
             Assert.Equal("备份数据库数据库t_backup成功", Ui.CloseMessageBox());
             Ui.Close(form);
@@ -113,7 +113,7 @@ namespace Basic.MySQLManageClient.Tests
             frmRestore form = Ui.OpenRestore("tlbExecSqlFile");
             Fill(form, "t_script", file);
 
-            Ui.Click(form, "tlbExecSqlFile");
+            Ui.Run(form, "tlbExecSqlFile");
 
             Assert.Equal("执行sql文件成功。", Ui.CloseMessageBox());
             Ui.Close(form);
@@ -129,7 +129,7 @@ namespace Basic.MySQLManageClient.Tests
             Fill(form, "t_export", file);
             PickTables(form, "a", "c");
 
-            Ui.Click(form, "tlbExport");
+            Ui.Run(form, "tlbExport");
 
             Assert.Equal("导出数据数据库t_export成功", Ui.CloseMessageBox());
             Ui.Close(form);
@@ -147,7 +147,7 @@ namespace Basic.MySQLManageClient.Tests
             frmRestore form = Ui.OpenRestore("tlbImport");
             Fill(form, "t_import", file);
 
-            Ui.Click(form, "tlbImport");
+            Ui.Run(form, "tlbImport");
 
             Assert.Equal("还原数据库t_import成功", Ui.CloseMessageBox());
             Ui.Close(form);
@@ -162,7 +162,7 @@ namespace Basic.MySQLManageClient.Tests
             Ui.On(form, () => Ui.Find<TextBox>(form, "txtDataBaseName").Text = "t_delete");
             PickTables(form, "a");
 
-            Ui.Click(form, "tlbDelete");
+            Ui.Run(form, "tlbDelete");
 
             Assert.Equal("删除数据成功", Ui.CloseMessageBox());
             Ui.Close(form);
@@ -180,7 +180,7 @@ namespace Basic.MySQLManageClient.Tests
             Fill(form, "t_batch", file);
             Assert.Equal("kj_device,kj_hour20260105", BatchPick.Pick(form, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), true, true, true));
 
-            Ui.Click(form, "tlbExport");
+            Ui.Run(form, "tlbExport");
 
             Assert.Equal("批量导出数据数据库t_batch成功,开始导出视图", Ui.CloseMessageBox());
             Assert.Equal("批量导出数据数据库t_batch成功", Ui.CloseMessageBox());
@@ -199,10 +199,10 @@ namespace Basic.MySQLManageClient.Tests
             string file = TempFile("t_refused.bak", "INSERT INTO kept VALUES (2);\n");
             frmRestore form = Ui.OpenRestore("tlbRestoreDb");
             Fill(form, "t_exists", "");
-            Ui.Click(form, "tlbRestore");
+            Ui.Run(form, "tlbRestore");
             Assert.Equal("请先选择文件路径", Ui.CloseMessageBox());
             Fill(form, "t_exists", file);
-            Ui.Click(form, "tlbRestore");
+            Ui.Run(form, "tlbRestore");
             Assert.Equal("数据库名称已存在,请重新输入!", Ui.CloseMessageBox());
             Ui.Close(form);
             Assert.Equal(1, Count("t_exists.kept"));
@@ -210,10 +210,10 @@ namespace Basic.MySQLManageClient.Tests
             string backup = TempFile("t_missing.bak");
             form = Ui.OpenRestore("tlbBackDb");
             Fill(form, "t_missing", backup);
-            Ui.Click(form, "tlbBack");
+            Ui.Run(form, "tlbBack");
             Assert.Equal("数据库名称不存在,请重新输入!", Ui.CloseMessageBox());
             Ui.On(form, () => Ui.Find<TextBox>(form, "txtPassWord").Text = "wrong");
-            Ui.Click(form, "tlbBack");
+            Ui.Run(form, "tlbBack");
             Assert.Equal("数据库连接失败，请确认用户名密码是否输入正确！", Ui.CloseMessageBox());
             Ui.Close(form);
             Assert.False(File.Exists(backup));
@@ -227,7 +227,7 @@ namespace Basic.MySQLManageClient.Tests
             frmRestore form = Ui.OpenRestore("tlbExecSqlFile");
             Fill(form, "t_script_error", file);
 
-            Ui.Click(form, "tlbExecSqlFile");
+            Ui.Run(form, "tlbExecSqlFile");
 
             Assert.StartsWith("操作失败,原因为", Ui.CloseMessageBox());
             Ui.Close(form);

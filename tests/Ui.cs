@@ -57,10 +57,16 @@ namespace Basic.MySQLManageClient.Tests
         /// <summary>Starts the program if need be, and closes what an earlier test left open.</summary>
         public static void Reset()
         {
-            foreach (Form form in On(Main, () => Application.OpenForms.Cast<Form>().Reverse().ToArray()))
+            Release();
+            MainForm main = Main;
+            foreach (Form form in OpenForms().Reverse())
             {
-                if (form != Main) form.Invoke(new Action(form.Close));
+                if (form != main) form.Invoke(new Action(form.Close));
             }
+            // Mono's System.Drawing is not safe against fonts finalized while other threads draw:
+            // finalize the last test's leftovers now, while nothing draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         public static void WaitUntil(Func<bool> condition, int seconds = 60)
@@ -80,14 +86,16 @@ namespace Basic.MySQLManageClient.Tests
             return found;
         }
 
+        /// <summary>Runs on the control's thread, letting the UI thread go on if Run held it.</summary>
         public static T On<T>(Control control, Func<T> func)
         {
+            Release();
             return (T)control.Invoke(func);
         }
 
         public static void On(Control control, Action action)
         {
-            control.Invoke(action);
+            On(control, () => { action(); return true; });
         }
 
         public static T Find<T>(Form form, string name) where T : Control
@@ -132,16 +140,29 @@ namespace Basic.MySQLManageClient.Tests
 
         public static T WaitForm<T>() where T : Form
         {
-            return WaitFor(() => On(Main, () => Application.OpenForms.OfType<T>().FirstOrDefault()));
+            return WaitFor(() => OpenForms().OfType<T>().FirstOrDefault(form => form.Visible && form.IsHandleCreated));
+        }
+
+        /// <summary>The forms open now, read from this thread: the UI thread may be held.</summary>
+        private static Form[] OpenForms()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToArray();
+            }
+            catch (InvalidOperationException)
+            {
+                return new Form[0];
+            }
         }
 
         /// <summary>Waits for a message box, closes it and returns its text.</summary>
         public static string CloseMessageBox()
         {
-            Form box = WaitFor(() => On(Main, () => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm")));
+            Form box = WaitFor(() => OpenForms().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible && form.IsHandleCreated));
             string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
             box.Invoke(new Action(box.Close));
-            WaitUntil(() => !On(Main, () => Application.OpenForms.Cast<Form>().Contains(box)));
+            WaitUntil(() => !OpenForms().Contains(box));
             return text;
         }
 
@@ -152,12 +173,40 @@ namespace Basic.MySQLManageClient.Tests
             return WaitForm<frmRestore>();
         }
 
+        private static ManualResetEvent held;
+
+        /// <summary>
+        /// Starts the form's job from its menu entry, then holds the UI thread still until the test
+        /// works on the forms again: the job's message boxes draw from the worker thread, and
+        /// Mono's drawing is not safe from two threads at once (the marquee progress bar draws all
+        /// along).
+        /// </summary>
+        public static void Run(frmRestore form, string item)
+        {
+            WaitIdle(form);
+            Click(form, item);
+            ManualResetEvent hold = held = new ManualResetEvent(false);
+            form.BeginInvoke(new Action(() => hold.WaitOne()));
+        }
+
+        private static void Release()
+        {
+            if (held != null) held.Set();
+            held = null;
+        }
+
+        /// <summary>Waits for the form's last job to end.</summary>
+        private static void WaitIdle(frmRestore form)
+        {
+            WaitUntil(() => !On(form, () => Find<ProgressBar>(form, "progressBar1").Visible));
+        }
+
         /// <summary>Waits for the form's job to end, then closes the form.</summary>
         public static void Close(frmRestore form)
         {
-            WaitUntil(() => !On(form, () => Find<ProgressBar>(form, "progressBar1").Visible));
+            WaitIdle(form);
             On(form, form.Close);
-            WaitUntil(() => !On(Main, () => Application.OpenForms.Cast<Form>().Contains(form)));
+            WaitUntil(() => !OpenForms().Contains(form));
         }
     }
 }
