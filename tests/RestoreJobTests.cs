@@ -56,18 +56,28 @@ namespace Basic.MySQLManageClient.Tests
             return Convert.ToInt64(Ui.Sql("SELECT COUNT(*) FROM " + table));
         }
 
+        /// <summary>
+        /// Opens the menu entry's form, fills it, lets pick choose tables, runs the action and
+        /// returns the message the job shows.
+        /// </summary>
+        private static string Job(string entry, string database, string file, string action, params string[] pick)
+        {
+            frmRestore form = Ui.OpenRestore(entry);
+            Fill(form, database, file);
+            if (pick.Length > 0) PickTables(form, pick);
+            Ui.Run(form, action);
+            string message = Ui.CloseMessageBox();
+            Ui.Close(form);
+            return message;
+        }
+
         [Fact]
         public void RestoreBuildsANewDatabaseFromTheFile()
         {
             Ui.Sql("DROP DATABASE IF EXISTS t_restore");
             string file = TempFile("t_restore.bak", "CREATE TABLE items (id int);\nINSERT INTO items VALUES (1),(2),(3);\n");
-            frmRestore form = Ui.OpenRestore("tlbRestoreDb");
-            Fill(form, "t_restore", file);
 
-            Ui.Run(form, "tlbRestore");
-
-            Assert.Equal("还原数据库t_restore成功", Ui.CloseMessageBox());
-            Ui.Close(form);
+            Assert.Equal("还原数据库t_restore成功", Job("tlbRestoreDb", "t_restore", file, "tlbRestore"));
             Assert.Equal(3, Count("t_restore.items"));
         }
 
@@ -90,13 +100,8 @@ namespace Basic.MySQLManageClient.Tests
         {
             MakeDatabase("t_backup", "CREATE TABLE items (id int); INSERT INTO items VALUES (41),(42);");
             string file = TempFile("t_backup.bak");
-            frmRestore form = Ui.OpenRestore("tlbBackDb");
-            Fill(form, "t_backup", file);
 
-            Ui.Run(form, "tlbBack");
-
-            Assert.Equal("备份数据库数据库t_backup成功", Ui.CloseMessageBox());
-            Ui.Close(form);
+            Assert.Equal("备份数据库数据库t_backup成功", Job("tlbBackDb", "t_backup", file, "tlbBack"));
             string dump = File.ReadAllText(file);
             Assert.Contains("CREATE TABLE `items`", dump);
             Assert.Contains("(41),\n(42)", dump);
@@ -110,13 +115,8 @@ namespace Basic.MySQLManageClient.Tests
                 "CREATE TABLE runs (id int)??\n" +
                 "CREATE PROCEDURE add_runs() BEGIN INSERT INTO runs VALUES (1); INSERT INTO runs VALUES (2); END??\n" +
                 "CALL add_runs()\n");
-            frmRestore form = Ui.OpenRestore("tlbExecSqlFile");
-            Fill(form, "t_script", file);
 
-            Ui.Run(form, "tlbExecSqlFile");
-
-            Assert.Equal("执行sql文件成功。", Ui.CloseMessageBox());
-            Ui.Close(form);
+            Assert.Equal("执行sql文件成功。", Job("tlbExecSqlFile", "t_script", file, "tlbExecSqlFile"));
             Assert.Equal(2, Count("t_script.runs"));
         }
 
@@ -125,14 +125,8 @@ namespace Basic.MySQLManageClient.Tests
         {
             MakeDatabase("t_export", "CREATE TABLE a (id int); CREATE TABLE b (id int); CREATE TABLE c (id int);");
             string file = TempFile("t_export.bak");
-            frmRestore form = Ui.OpenRestore("tlbExport");
-            Fill(form, "t_export", file);
-            PickTables(form, "a", "c");
 
-            Ui.Run(form, "tlbExport");
-
-            Assert.Equal("导出数据数据库t_export成功", Ui.CloseMessageBox());
-            Ui.Close(form);
+            Assert.Equal("导出数据数据库t_export成功", Job("tlbExport", "t_export", file, "tlbExport", "a", "c"));
             string dump = File.ReadAllText(file);
             Assert.Contains("CREATE TABLE `a`", dump);
             Assert.Contains("CREATE TABLE `c`", dump);
@@ -144,13 +138,8 @@ namespace Basic.MySQLManageClient.Tests
         {
             MakeDatabase("t_import", "CREATE TABLE kept (id int);");
             string file = TempFile("t_import.bak", "CREATE TABLE items (id int);\nINSERT INTO items VALUES (7);\n");
-            frmRestore form = Ui.OpenRestore("tlbImport");
-            Fill(form, "t_import", file);
 
-            Ui.Run(form, "tlbImport");
-
-            Assert.Equal("还原数据库t_import成功", Ui.CloseMessageBox());
-            Ui.Close(form);
+            Assert.Equal("还原数据库t_import成功", Job("tlbImport", "t_import", file, "tlbImport"));
             Assert.Equal(1, Count("t_import.items"));
         }
 
@@ -158,14 +147,8 @@ namespace Basic.MySQLManageClient.Tests
         public void DeleteEmptiesOnlyTheChosenTables()
         {
             MakeDatabase("t_delete", "CREATE TABLE a (id int); CREATE TABLE b (id int); INSERT INTO a VALUES (1),(2); INSERT INTO b VALUES (1);");
-            frmRestore form = Ui.OpenRestore("tlbDelete");
-            Ui.On(form, () => Ui.Find<TextBox>(form, "txtDataBaseName").Text = "t_delete");
-            PickTables(form, "a");
 
-            Ui.Run(form, "tlbDelete");
-
-            Assert.Equal("删除数据成功", Ui.CloseMessageBox());
-            Ui.Close(form);
+            Assert.Equal("删除数据成功", Job("tlbDelete", "t_delete", "", "tlbDelete", "a"));
             Assert.Equal(0, Count("t_delete.a"));
             Assert.Equal(1, Count("t_delete.b"));
         }
@@ -224,13 +207,8 @@ namespace Basic.MySQLManageClient.Tests
         {
             MakeDatabase("t_script_error", "");
             string file = TempFile("t_script_error.sql", "CREATE TABLE ok (id int)??\nCREATE TABEL broken (id int)\n");
-            frmRestore form = Ui.OpenRestore("tlbExecSqlFile");
-            Fill(form, "t_script_error", file);
 
-            Ui.Run(form, "tlbExecSqlFile");
-
-            Assert.StartsWith("操作失败,原因为", Ui.CloseMessageBox());
-            Ui.Close(form);
+            Assert.StartsWith("操作失败,原因为", Job("tlbExecSqlFile", "t_script_error", file, "tlbExecSqlFile"));
             Assert.Contains("near 'TABEL broken", Ui.Log());
         }
     }
