@@ -48,13 +48,13 @@ namespace Basic.MySQLManageClient.Tests
         public void DatedTablesFollowTheRangeAndEachGroupItsBox()
         {
             RestoreJobTests.MakeDatabase("t_pick", "CREATE TABLE kj_device (id int); CREATE TABLE kj_hour2026 (id int); CREATE TABLE cf_hour202512 (id int); " +
-                "CREATE TABLE kj_feedinfo20260110 (id int); CREATE TABLE kj_hour20260201 (id int); CREATE TABLE kj_day01 (id int); CREATE TABLE rsaencryptfile_key (id int);");
+                "CREATE TABLE kj_feedinfo20260110 (id int); CREATE TABLE kj_hour20260201 (id int); CREATE TABLE kj_hour202602 (id int); CREATE TABLE kj_day01 (id int); CREATE TABLE rsaencryptfile_key (id int);");
             frmRestore form = Ui.OpenRestore("tlbBatchExport");
             RestoreJobTests.Fill(form, "t_pick", RestoreJobTests.TempFile("t_pick.bak"));
             DateTime start = new DateTime(2026, 1, 1), end = new DateTime(2026, 1, 31);
 
             Assert.Equal("kj_day01,kj_device,kj_feedinfo20260110,kj_hour2026,rsaencryptfile_key", Sorted(Pick(form, start, end, true, true, false)));
-            Assert.Equal("cf_hour202512,kj_day01,kj_feedinfo20260110,kj_hour20260201,rsaencryptfile_key", Sorted(Pick(form, new DateTime(2025, 12, 1), new DateTime(2026, 2, 1), true, false, false)));
+            Assert.Equal("cf_hour202512,kj_day01,kj_feedinfo20260110,kj_hour2026,kj_hour202602,kj_hour20260201,rsaencryptfile_key", Sorted(Pick(form, new DateTime(2025, 12, 20), new DateTime(2026, 2, 1), true, false, false)));
             Assert.Equal("kj_device", Pick(form, start, end, false, true, false));
             Ui.Close(form);
         }

@@ -41,9 +41,9 @@ namespace Basic.MySQLManageClient.View
             if (Valid())
             {
                 strSelectTables = GetSelectTables();
-                blnOK = true;
+                blnOK = strSelectTables != null;
                 // Read here so the caller sees the view choice only after a successful OK; blnOK
-                // stays false on cancel or close.
+                // stays false on cancel, close or a failed table query.
                 this.isBackupview = cbox4.Checked;
                 this.Close();
             }
@@ -55,9 +55,9 @@ namespace Basic.MySQLManageClient.View
         }
 
         /// <summary>
-        /// Returns matching base table names joined by commas with no trailing comma, or an empty
-        /// string if nothing matched or the query failed. Views are excluded by the table_type
-        /// filter.
+        /// Returns matching base table names joined by commas with no trailing comma, an empty
+        /// string if nothing matched, or null if the query failed. Views are excluded by the
+        /// table_type filter.
         /// </summary>
         private string GetSelectTables()
         {
@@ -136,9 +136,9 @@ namespace Basic.MySQLManageClient.View
             }
             catch (Exception ex)
             {
-                // The error is shown and whatever names were collected before the failure are
-                // still returned.
+                // The error is shown, and no choice is returned.
                 MessageBox.Show(string.Format("选择表出错！请检查数据库连接是否正确{0}{1}{2}", Environment.NewLine, ex.Message, ex.StackTrace));
+                return null;
             }
             if (SelectTables != "")
             {
@@ -150,9 +150,10 @@ namespace Basic.MySQLManageClient.View
         }
 
         /// <summary>
-        /// A suffix of 4 digits is read as a year and padded with the start date's month and day; 6
-        /// digits as year and month, padded with the start day. Example: "2023" with start
-        /// 2023-05-10 becomes "20230510", which falls in a range starting that day. Any suffix that
+        /// A suffix of 4 digits is read as a year and 6 digits as year and month, and the table is
+        /// taken when that period overlaps the range: the start date's own year or month is padded
+        /// with its month and day, any other with its first day. Example: "2024" with the range
+        /// 2023-05-10 to 2024-02-01 becomes "20240101", which falls in the range. Any suffix that
         /// does not parse as yyyyMMdd counts as selected, so an empty suffix always passes.
         /// </summary>
         private bool IsSelectTable(string _tabledata)
@@ -161,11 +162,11 @@ namespace Basic.MySQLManageClient.View
             DateTime endtime = dt_end.Value.Date;
             if (_tabledata.Length == 4)
             {
-                _tabledata += starttime.ToString("MMdd");
+                _tabledata += _tabledata == starttime.ToString("yyyy") ? starttime.ToString("MMdd") : "0101";
             }
             else if (_tabledata.Length == 6)
             {
-                _tabledata += starttime.ToString("dd");
+                _tabledata += _tabledata == starttime.ToString("yyyyMM") ? starttime.ToString("dd") : "01";
             }
             DateTime dt;
             dt = new DateTime();
