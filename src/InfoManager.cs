@@ -22,15 +22,19 @@ namespace Basic.MySQLManageClient
             LogHelper.Debug(value);
         }
         /// <summary>
-        /// Can be called from any thread because list box changes are queued with BeginInvoke.
-        /// Messages are dropped while mainform is null or the list box handle is not yet created.
-        /// Exceptions are only logged.
+        /// Can be called from any thread because a call from another thread is queued to the list
+        /// box's own with BeginInvoke. Messages are dropped while mainform is null or the list box
+        /// handle is not yet created. Exceptions are only logged.
         /// </summary>
         public static void InfoShow(string _message)
        {
             try
             {
-                if (mainform!=null)
+                if (mainform != null && mainform.listBoxControl1.InvokeRequired)
+                {
+                    mainform.listBoxControl1.BeginInvoke(new Action(() => InfoShow(_message)));
+                }
+                else if (mainform!=null)
                 { 
                     // Past 1000 entries the list is cleared. Queued calls run in order, so the
                     // clear lands before this message is added.
