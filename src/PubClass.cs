@@ -35,6 +35,7 @@ namespace Basic.MySQLManageClient
 
         public static string IsInitDb = "";
         public static string InitDbFileName = "";
+        public static string InitDbUserPassWord = "";
 
 
         /// <summary>
@@ -70,6 +71,7 @@ namespace Basic.MySQLManageClient
 
              IsInitDb= AppConfig.GetAppConfig(Application.ExecutablePath, "IsInitDb");
             InitDbFileName= AppConfig.GetAppConfig(Application.ExecutablePath, "InitDbFileName");
+            InitDbUserPassWord = DESHelper.DESDecrypt(AppConfig.GetAppConfig(Application.ExecutablePath, "InitDbUserPassWord"));
         }
 
 
@@ -81,7 +83,7 @@ namespace Basic.MySQLManageClient
                         con.Open();
                         string path = strFilePath;
                         FileInfo fileInfo = new FileInfo(path);
-                        string sql = fileInfo.OpenText().ReadToEnd();
+                        string sql = File.ReadAllText(fileInfo.FullName);
                         MySqlScript script = new MySqlScript(con);
                         script.Query = sql;
                         // With "??" as the delimiter, the script is split only on "??". Semicolons

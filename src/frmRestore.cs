@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
@@ -229,7 +230,7 @@ namespace Basic.MySQLManageClient
             }
             catch (Exception ex)
             {
-                MessageBox.Show("操作失败,原因为" + ex.Message, "提示");
+                ShowMessage("操作失败,原因为" + ex.Message, "提示");
                 InfoManager.InfoErr(ex.ToString());
             }
         }
@@ -251,40 +252,40 @@ namespace Basic.MySQLManageClient
                 string _database = txtDataBaseName.Text.Trim();
                 string _fileName = txtFileName.Text;
 
-                // The comma list from the table picker becomes space-separated names after the
-                // database argument. When the list is empty, the whole database is dumped.
-                string tables = DRAVOLIO.Framework.Utils.Generic.TypeConvert.ToString(txtTables.Text).Replace(",", " ");
+                // The comma list from the table picker becomes separate names after the database
+                // argument. When the list is empty, the whole database is dumped.
+                string tables = string.Join(" ", DRAVOLIO.Framework.Utils.Generic.TypeConvert.ToString(txtTables.Text).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(Cmd.Quote));
 
                 // --force keeps mysqldump going past errors, and -r writes the output straight to
-                // the file. The path is quoted so folders with spaces stay one argument. The host,
-                // user and password come straight from the text boxes.
-                string strbak = string.Format("mysqldump --quick --host={0} --default-character-set=utf8 --skip-lock-tables --verbose -R --hex-blob --force --port=3306 --user={1} --password={2} {3} " + tables + "   -r \"{4}\"", txtIP.Text, txtUserName.Text, txtPassWord.Text, _database, _fileName);
+                // the file. Each value is quoted as one argument, and the password is not on the
+                // command line.
+                string strbak = string.Format("--quick --host={0} --default-character-set=utf8 --skip-lock-tables --verbose -R --hex-blob --force --port=3306 --user={1} {2} " + tables + "   -r {3}", Cmd.Quote(txtIP.Text), Cmd.Quote(txtUserName.Text), Cmd.Quote(_database), Cmd.Quote(_fileName));
                 string _pth = Application.StartupPath + "\\MySqlFile";
 
                 if (!File.Exists(_pth + "\\mysqldump.exe"))
                 {
-                    MessageBox.Show("未找到mysqldump.exe应用程序,请确认安装目录下是否存在此文件", "错误");
+                    ShowMessage("未找到mysqldump.exe应用程序,请确认安装目录下是否存在此文件", "错误");
                 }
                 else
                 {
-                    Cmd.StartCmd(_pth, strbak);
+                    Cmd.StartCmd(_pth, "mysqldump.exe", strbak, txtPassWord.Text, null);
                     if (Cmd.bOK)
                     {
                         //备份视图
                         if (Type == 8 && isbackupview)
                         {
-                            MessageBox.Show(this.Text + "数据库" + _database + "成功,开始导出视图");
+                            ShowMessage(this.Text + "数据库" + _database + "成功,开始导出视图");
                             BackDataBaseView();
                         }
                         else
                         {
-                            MessageBox.Show(this.Text + "数据库" + _database + "成功");
+                            ShowMessage(this.Text + "数据库" + _database + "成功");
                             InfoManager.InfoShow(this.Text + "数据库" + _database + "成功");
                         }
                     }
                     else
                     {
-                        MessageBox.Show(this.Text + "数据库" + _database + "失败,原因为" + Cmd.Err);
+                        ShowMessage(this.Text + "数据库" + _database + "失败,原因为" + Cmd.Err);
                         InfoManager.InfoErr(Cmd.Err);
                     }
                 }
@@ -314,11 +315,10 @@ namespace Basic.MySQLManageClient
                 }
                 if (strTables != "")
                 {
-                    // The trailing comma is removed, then commas turn into spaces, so mysqldump
-                    // gets each view as a separate argument. For example, "v1,v2," becomes "v1
-                    // v2".
+                    // The trailing comma is removed, then each view becomes a quoted argument of
+                    // mysqldump. For example, "v1,v2," becomes "\"v1\" \"v2\"".
                     strTables = strTables.Remove(strTables.Length - 1);
-                    strTables = DRAVOLIO.Framework.Utils.Generic.TypeConvert.ToString(strTables).Replace(",", " ");
+                    strTables = string.Join(" ", DRAVOLIO.Framework.Utils.Generic.TypeConvert.ToString(strTables).Split(',').Select(Cmd.Quote));
 
                     string _database = txtDataBaseName.Text.Trim();
                     // The view dump goes next to the main file. The last four characters are cut
@@ -329,23 +329,25 @@ namespace Basic.MySQLManageClient
 
                     string tables = DRAVOLIO.Framework.Utils.Generic.TypeConvert.ToString(txtTables.Text).Replace(",", " ");
 
-                    string strbak = string.Format("mysqldump --quick --host={0} --default-character-set=utf8 --skip-lock-tables --verbose -R --hex-blob --force --port=3306 --user={1} --password={2} {3} " + strTables + "   -r \"{4}\"", txtIP.Text, txtUserName.Text, txtPassWord.Text, _database, _fileName);
+                    string strbak = string.Format("--quick --host={0} --default-character-set=utf8 --skip-lock-tables --verbose -R --hex-blob --force --port=3306 --user={1} {2} " + strTables + "   -r {3}", Cmd.Quote(txtIP.Text), Cmd.Quote(txtUserName.Text), Cmd.Quote(_database), Cmd.Quote(_fileName));
                     string _pth = Application.StartupPath + "\\MySqlFile";
-                    Cmd.StartCmd(_pth, strbak);
+                    Cmd.StartCmd(_pth, "mysqldump.exe", strbak, txtPassWord.Text, null);
                     if (Cmd.bOK)
                     {
-                        MessageBox.Show(this.Text + "数据库" + _database + "成功");
+                        ShowMessage(this.Text + "数据库" + _database + "成功");
                         InfoManager.InfoShow(this.Text + "数据库" + _database + "成功");
                     }
                     else
                     {
-                        MessageBox.Show(this.Text + "数据库" + _database + "失败,原因为" + Cmd.Err);
+                        ShowMessage(this.Text + "数据库" + _database + "失败,原因为" + Cmd.Err);
                         InfoManager.InfoErr(Cmd.Err);
                     }
                 }           
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ShowMessage("操作失败,原因为" + ex.Message, "提示");
+                InfoManager.InfoErr(ex.ToString());
             }
         }
 
@@ -358,11 +360,11 @@ namespace Basic.MySQLManageClient
             {
                 string _database = txtDataBaseName.Text.Trim();
                 string _fileName = txtFileName.Text;
-                string strtor = string.Format("mysql --host={0} --default-character-set=utf8 --port=3306 --user={1} --password={2} {3}<\"{4}\"", txtIP.Text, txtUserName.Text, txtPassWord.Text, _database, _fileName);
+                string strtor = string.Format("--host={0} --default-character-set=utf8 --port=3306 --user={1} {2}", Cmd.Quote(txtIP.Text), Cmd.Quote(txtUserName.Text), Cmd.Quote(_database));
                 string _pth = Application.StartupPath + "\\MySqlFile";
                 if (!File.Exists(_pth + "\\mysql.exe"))
                 {
-                    MessageBox.Show("未找到mysql.exe应用程序,请确认安装目录下是否存在此文件", "错误");
+                    ShowMessage("未找到mysql.exe应用程序,请确认安装目录下是否存在此文件", "错误");
                 }
                 else
                 {
@@ -374,10 +376,10 @@ namespace Basic.MySQLManageClient
                     string quotedDatabase = "`" + _database.Replace("`", "``") + "`";
                     string sql = string.Format("CREATE DATABASE IF not exists {0};", quotedDatabase);
                     MySqlHelper.ExecuteNonQuery(connStr, sql, null);
-                    string ssql = "grant all on " + quotedDatabase + ".* to 'root'@'%' identified by '" + MySqlHelper.EscapeString(txtPassWord.Text) + "' with grant option";
+                    string ssql = "grant all on " + quotedDatabase + ".* to CURRENT_USER";
                     MySqlHelper.ExecuteNonQuery(connStr, ssql, null);
 
-                    Cmd.StartCmd(_pth, strtor);
+                    Cmd.StartCmd(_pth, "mysql.exe", strtor, txtPassWord.Text, _fileName);
 
                     // The user is created after the script has run, whether or not mysql reported
                     // success.
@@ -388,12 +390,12 @@ namespace Basic.MySQLManageClient
 
                     if (Cmd.bOK)
                     {
-                        MessageBox.Show("还原数据库" + _database + "成功");
+                        ShowMessage("还原数据库" + _database + "成功");
                         InfoManager.InfoShow("还原数据库" + _database + "成功");
                     }
                     else
                     {
-                        MessageBox.Show("还原数据库" + _database + "失败,原因为" + Cmd.Err);
+                        ShowMessage("还原数据库" + _database + "失败,原因为" + Cmd.Err);
                         InfoManager.InfoErr(Cmd.Err);
                     }
                 }
@@ -412,7 +414,7 @@ namespace Basic.MySQLManageClient
             connStr = string.Format(connStr, txtIP.Text, txtDataBaseName.Text, txtUserName.Text, txtPassWord.Text);
             PubClass.ExecSqlFile(txtFileName.Text, connStr);
 
-            MessageBox.Show("执行sql文件成功。");
+            ShowMessage("执行sql文件成功。");
         }
 
         /// <summary>
@@ -424,7 +426,7 @@ namespace Basic.MySQLManageClient
 
             if (txtTables.Text.Trim() == "")
             {
-                MessageBox.Show("请选择要删除的表!", "提示");
+                ShowMessage("请选择要删除的表!", "提示");
                 return;
             }
             string connStr = " Server={0};Database={1};User ID={2};Password={3};";
@@ -441,7 +443,7 @@ namespace Basic.MySQLManageClient
             }
 
             MySqlHelper.ExecuteNonQuery(connStr, sql);
-            MessageBox.Show("删除数据成功");
+            ShowMessage("删除数据成功");
         }
 
         /// <summary>
@@ -497,13 +499,13 @@ namespace Basic.MySQLManageClient
             // file path.
             if (txtFileName.Text.Trim() == "" && Type != 7)
             {
-                MessageBox.Show("请先选择文件路径", "提示");
+                ShowMessage("请先选择文件路径", "提示");
                 return false;
             }
 
             if (txtDataBaseName.Text.Trim() == "")
             {
-                MessageBox.Show("请输入数据库名", "提示");
+                ShowMessage("请输入数据库名", "提示");
                 return false;
             }
 
@@ -513,7 +515,7 @@ namespace Basic.MySQLManageClient
 
             if (!PubClass.BlnConnection(_connstr))
             {
-                MessageBox.Show("数据库连接失败，请确认用户名密码是否输入正确！", "提示");
+                ShowMessage("数据库连接失败，请确认用户名密码是否输入正确！", "提示");
                 return false;
             }
 
@@ -525,13 +527,13 @@ namespace Basic.MySQLManageClient
             // are not checked either way.
             if ((Type == 3 || Type == 4 || Type == 5 || Type == 7) && _db == null)
             {
-                MessageBox.Show("数据库名称不存在,请重新输入!", "提示");
+                ShowMessage("数据库名称不存在,请重新输入!", "提示");
                 return false;
             }
 
             if ((Type == 1 || Type == 2) && _db != null)
             {
-                MessageBox.Show("数据库名称已存在,请重新输入!", "提示");
+                ShowMessage("数据库名称已存在,请重新输入!", "提示");
                 return false;
             }
 
@@ -550,11 +552,13 @@ namespace Basic.MySQLManageClient
 
             if (UserName == null)//用户不存在
             {
-                sql = @"CREATE USER 'dravolio'@'%' IDENTIFIED BY 'dravolio';GRANT GRANT OPTION ON *.* TO 'dravolio'@'%';
-                GRANT SELECT, INSERT, UPDATE, DELETE, CREATE, DROP, RELOAD, SHUTDOWN, PROCESS, FILE, REFERENCES, INDEX, ALTER, SHOW DATABASES, CREATE TEMPORARY TABLES, LOCK TABLES, EXECUTE, REPLICATION SLAVE, REPLICATION CLIENT, CREATE VIEW, SHOW VIEW, CREATE ROUTINE, ALTER ROUTINE, CREATE USER, EVENT, TRIGGER ON *.* TO 'dravolio'@'%'";
-
-                MySqlHelper.ExecuteNonQuery(PubClass.LocalConnectString, sql, null);
+                sql = "CREATE USER 'dravolio'@'%' IDENTIFIED BY @password";
+                MySqlHelper.ExecuteNonQuery(PubClass.LocalConnectString, sql, new MySqlParameter("@password", PubClass.InitDbUserPassWord));
             }
+
+            // The account gets its rights on the initialized database alone, at each initialization.
+            sql = @"GRANT SELECT, INSERT, UPDATE, DELETE, CREATE, DROP, REFERENCES, INDEX, ALTER, CREATE TEMPORARY TABLES, LOCK TABLES, EXECUTE, CREATE VIEW, SHOW VIEW, CREATE ROUTINE, ALTER ROUTINE, EVENT, TRIGGER ON `" + txtDataBaseName.Text.Trim().Replace("`", "``") + "`.* TO 'dravolio'@'%'";
+            MySqlHelper.ExecuteNonQuery(PubClass.LocalConnectString, sql, null);
         }
 
         private void btnSelectFilename_Click(object sender, EventArgs e)
@@ -665,6 +669,14 @@ namespace Basic.MySQLManageClient
                         isbackupview = select.isBackupview;
                     }
                 }
+        }
+
+        /// <summary>
+        /// Shows the message on the form's own thread, where the worker's calls wait for it to close.
+        /// </summary>
+        private void ShowMessage(string text, string caption = "")
+        {
+            Invoke(new Action(() => MessageBox.Show(text, caption)));
         }
 
         /// <summary>

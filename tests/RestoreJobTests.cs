@@ -74,11 +74,12 @@ namespace Basic.MySQLManageClient.Tests
         [Fact]
         public void RestoreBuildsANewDatabaseFromTheFile()
         {
-            Ui.Sql("DROP DATABASE IF EXISTS t_restore");
+            Ui.Sql("DROP DATABASE IF EXISTS `t restore`; DROP USER IF EXISTS 'root'@'%'");
             string file = TempFile("t_restore.bak", "CREATE TABLE items (id int);\nINSERT INTO items VALUES (1),(2),(3);\n");
 
-            Assert.Equal("还原数据库t_restore成功", Job("tlbRestoreDb", "t_restore", file, "tlbRestore"));
-            Assert.Equal(3, Count("t_restore.items"));
+            Assert.Equal("还原数据库t restore成功", Job("tlbRestoreDb", "t restore", file, "tlbRestore"));
+            Assert.Equal(3, Count("`t restore`.items"));
+            Assert.Null(Ui.Sql("SELECT user FROM mysql.user WHERE user='root' AND host='%'"));
         }
 
         [Fact]
@@ -92,16 +93,17 @@ namespace Basic.MySQLManageClient.Tests
             Assert.Equal("还原数据库" + PubClass.SyncDataBase + "成功", Ui.CloseMessageBox());
             Ui.Close(form);
             Assert.Equal(1, Count(PubClass.SyncDataBase + ".kj_device"));
-            Assert.Equal("dravolio", Ui.Sql("SELECT user FROM mysql.user WHERE user='dravolio'"));
+            Assert.Equal("NN", Ui.Sql("SELECT CONCAT(Select_priv, Grant_priv) FROM mysql.user WHERE user='dravolio'"));
+            Assert.Equal(1L, MySql.Data.MySqlClient.MySqlHelper.ExecuteScalar("Server=127.0.0.1;User ID=dravolio;Password=dravolio;", "SELECT COUNT(*) FROM " + PubClass.SyncDataBase + ".kj_device"));
         }
 
         [Fact]
         public void BackupWritesTheTablesAndRows()
         {
-            MakeDatabase("t_backup", "CREATE TABLE items (id int); INSERT INTO items VALUES (41),(42);");
+            MakeDatabase("t backup", "CREATE TABLE items (id int); INSERT INTO items VALUES (41),(42);");
             string file = TempFile("t_backup.bak");
 
-            Assert.Equal("备份数据库数据库t_backup成功", Job("tlbBackDb", "t_backup", file, "tlbBack"));
+            Assert.Equal("备份数据库数据库t backup成功", Job("tlbBackDb", "t backup", file, "tlbBack"));
             string dump = File.ReadAllText(file);
             Assert.Contains("CREATE TABLE `items`", dump);
             Assert.Contains("(41),\n(42)", dump);

@@ -57,7 +57,6 @@ namespace Basic.MySQLManageClient.Tests
         /// <summary>Starts the program if need be, and closes what an earlier test left open.</summary>
         public static void Reset()
         {
-            Release();
             MainForm main = Main;
             foreach (Form form in OpenForms().Reverse())
             {
@@ -86,10 +85,9 @@ namespace Basic.MySQLManageClient.Tests
             return found;
         }
 
-        /// <summary>Runs on the control's thread, letting the UI thread go on if Run held it.</summary>
+        /// <summary>Runs on the control's thread.</summary>
         public static T On<T>(Control control, Func<T> func)
         {
-            Release();
             return (T)control.Invoke(func);
         }
 
@@ -156,10 +154,11 @@ namespace Basic.MySQLManageClient.Tests
             }
         }
 
-        /// <summary>Waits for a message box, closes it and returns its text.</summary>
+        /// <summary>Waits for a message box, which the program's UI thread shows, closes it and returns its text.</summary>
         public static string CloseMessageBox()
         {
             Form box = WaitFor(() => OpenForms().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible && form.IsHandleCreated));
+            Assert.Same(On(Main, () => Thread.CurrentThread), On(box, () => Thread.CurrentThread));
             string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
             box.Invoke(new Action(box.Close));
             WaitUntil(() => !OpenForms().Contains(box));
@@ -173,26 +172,11 @@ namespace Basic.MySQLManageClient.Tests
             return WaitForm<frmRestore>();
         }
 
-        private static ManualResetEvent held;
-
-        /// <summary>
-        /// Starts the form's job from its menu entry, then holds the UI thread still until the test
-        /// works on the forms again: the job's message boxes draw from the worker thread, and
-        /// Mono's drawing is not safe from two threads at once (the marquee progress bar draws all
-        /// along).
-        /// </summary>
+        /// <summary>Starts the form's job from its menu entry.</summary>
         public static void Run(frmRestore form, string item)
         {
             WaitIdle(form);
             Click(form, item);
-            ManualResetEvent hold = held = new ManualResetEvent(false);
-            form.BeginInvoke(new Action(() => hold.WaitOne()));
-        }
-
-        private static void Release()
-        {
-            if (held != null) held.Set();
-            held = null;
         }
 
         /// <summary>Waits for the form's last job to end.</summary>
