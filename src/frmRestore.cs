@@ -385,7 +385,7 @@ namespace Basic.MySQLManageClient
                     // success.
                     if (Type == 2)//初始化数据库时建立用户
                     {
-                        CreateMySqlUser();
+                        CreateMySqlUser(quotedDatabase);
                     }
 
                     if (Cmd.bOK)
@@ -543,7 +543,7 @@ namespace Basic.MySQLManageClient
         /// <summary>
         /// 创建用户并赋予权限
         /// </summary>
-        public void CreateMySqlUser()
+        public void CreateMySqlUser(string quotedDatabase)
         {
             // This looks up the fixed user name, and it is created only when no row comes back.
             string sql = "select user from mysql.`user` where user='dravolio'";
@@ -557,7 +557,7 @@ namespace Basic.MySQLManageClient
             }
 
             // The account gets its rights on the initialized database alone, at each initialization.
-            sql = @"GRANT SELECT, INSERT, UPDATE, DELETE, CREATE, DROP, REFERENCES, INDEX, ALTER, CREATE TEMPORARY TABLES, LOCK TABLES, EXECUTE, CREATE VIEW, SHOW VIEW, CREATE ROUTINE, ALTER ROUTINE, EVENT, TRIGGER ON `" + txtDataBaseName.Text.Trim().Replace("`", "``") + "`.* TO 'dravolio'@'%'";
+            sql = @"GRANT SELECT, INSERT, UPDATE, DELETE, CREATE, DROP, REFERENCES, INDEX, ALTER, CREATE TEMPORARY TABLES, LOCK TABLES, EXECUTE, CREATE VIEW, SHOW VIEW, CREATE ROUTINE, ALTER ROUTINE, EVENT, TRIGGER ON " + quotedDatabase + ".* TO 'dravolio'@'%'";
             MySqlHelper.ExecuteNonQuery(PubClass.LocalConnectString, sql, null);
         }
 
