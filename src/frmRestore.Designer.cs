@@ -27,7 +27,7 @@ namespace Basic.MySQLManageClient
             this.lblFilePath = new System.Windows.Forms.Label();
             this.txtFileName = new System.Windows.Forms.TextBox();
             this.btnSelectFilename = new System.Windows.Forms.Button();
-            this.dfd = new System.Windows.Forms.Label();
+            this.lblDataBaseName = new System.Windows.Forms.Label();
             this.txtDataBaseName = new System.Windows.Forms.TextBox();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
@@ -156,14 +156,14 @@ namespace Basic.MySQLManageClient
             this.btnSelectFilename.UseVisualStyleBackColor = true;
             this.btnSelectFilename.Click += new System.EventHandler(this.btnSelectFilename_Click);
             // 
-            // dfd
+            // lblDataBaseName
             // 
-            this.dfd.AutoSize = true;
-            this.dfd.Location = new System.Drawing.Point(31, 151);
-            this.dfd.Name = "dfd";
-            this.dfd.Size = new System.Drawing.Size(67, 14);
-            this.dfd.TabIndex = 4;
-            this.dfd.Text = "数据库名：";
+            this.lblDataBaseName.AutoSize = true;
+            this.lblDataBaseName.Location = new System.Drawing.Point(31, 151);
+            this.lblDataBaseName.Name = "lblDataBaseName";
+            this.lblDataBaseName.Size = new System.Drawing.Size(67, 14);
+            this.lblDataBaseName.TabIndex = 4;
+            this.lblDataBaseName.Text = "数据库名：";
             // 
             // txtDataBaseName
             // 
@@ -219,7 +219,7 @@ namespace Basic.MySQLManageClient
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Controls.Add(this.txtDataBaseName);
             this.groupBox1.Controls.Add(this.label3);
-            this.groupBox1.Controls.Add(this.dfd);
+            this.groupBox1.Controls.Add(this.lblDataBaseName);
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Controls.Add(this.btnSelectFilename);
             this.groupBox1.Controls.Add(this.lblFilePath);
@@ -360,7 +360,7 @@ namespace Basic.MySQLManageClient
         private System.Windows.Forms.Label lblFilePath;
         private System.Windows.Forms.TextBox txtFileName;
         private System.Windows.Forms.Button btnSelectFilename;
-        private System.Windows.Forms.Label dfd;
+        private System.Windows.Forms.Label lblDataBaseName;
         private System.Windows.Forms.TextBox txtDataBaseName;
         private System.Windows.Forms.ToolStripMenuItem tlbBack;
         private System.Windows.Forms.ProgressBar progressBar1;
