@@ -65,7 +65,6 @@ namespace Basic.MySQLManageClient
             string connStr = " Server={0};Database={1};User ID={2};Password={3};";
             LocalConnectString = string.Format(connStr, LocalIP, AppConfig.GetAppConfig(Application.ExecutablePath, "LocalDataBase"), AppConfig.GetAppConfig(Application.ExecutablePath, "LocalUserName"), DESHelper.DESDecrypt(AppConfig.GetAppConfig(Application.ExecutablePath, "LocalUserPassWord")));
 
-             connStr = " Server={0};Database={1};User ID={2};Password={3};";
             RemoteConnectString = string.Format(connStr, RemoteIP, AppConfig.GetAppConfig(Application.ExecutablePath, "RemoteDataBase"), AppConfig.GetAppConfig(Application.ExecutablePath, "RemoteUserName"), DESHelper.DESDecrypt(AppConfig.GetAppConfig(Application.ExecutablePath, "RemoteUserPassWord")));
              
 
@@ -81,16 +80,14 @@ namespace Basic.MySQLManageClient
                     try
                     {
                         con.Open();
-                        string path = strFilePath;
-                        FileInfo fileInfo = new FileInfo(path);
-                        string sql = File.ReadAllText(fileInfo.FullName);
+                        string sql = File.ReadAllText(strFilePath);
                         MySqlScript script = new MySqlScript(con);
                         script.Query = sql;
                         // With "??" as the delimiter, the script is split only on "??". Semicolons
                         // inside routine or trigger bodies stay within one statement, so files
                         // must separate batches with "??".
                         script.Delimiter = "??";
-                        int count = script.Execute();
+                        script.Execute();
                         script.Delimiter = ";";//恢复默认值
                     }
                     catch (System.Exception ex)

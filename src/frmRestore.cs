@@ -327,8 +327,6 @@ namespace Basic.MySQLManageClient
                     // the save dialog adds.
                     string _fileName = txtFileName.Text.Substring(0, txtFileName.Text.Length - 4) + "view.sql";
 
-                    string tables = DRAVOLIO.Framework.Utils.Generic.TypeConvert.ToString(txtTables.Text).Replace(",", " ");
-
                     string strbak = string.Format("--quick --host={0} --default-character-set=utf8 --skip-lock-tables --verbose -R --hex-blob --force --port=3306 --user={1} {2} " + strTables + "   -r {3}", Cmd.Quote(txtIP.Text), Cmd.Quote(txtUserName.Text), Cmd.Quote(_database), Cmd.Quote(_fileName));
                     string _pth = Application.StartupPath + "\\MySqlFile";
                     Cmd.StartCmd(_pth, "mysqldump.exe", strbak, txtPassWord.Text, null);
@@ -572,7 +570,6 @@ namespace Basic.MySQLManageClient
                 _fileDialog.FilterIndex = 0;
                 _fileDialog.Title = "请选择数据库文件";
                 _fileDialog.DefaultExt = ".bak";
-                string _database = txtDataBaseName.Text.Trim();
                 if (Type == 2)
                 {
                     string initialDirectory = AppDomain.CurrentDomain.BaseDirectory + "MySqlFile";
@@ -608,7 +605,6 @@ namespace Basic.MySQLManageClient
                 _fileDialog.FilterIndex = 0;
                 _fileDialog.Title = "请选择文件";
                 _fileDialog.DefaultExt = ".sql";
-                string _database = txtDataBaseName.Text.Trim();
                 string initialDirectory = AppDomain.CurrentDomain.BaseDirectory + "MySqlFile";
                 _fileDialog.InitialDirectory = initialDirectory;
                 if (_fileDialog.ShowDialog() == DialogResult.OK)

@@ -169,7 +169,6 @@ namespace Basic.MySQLManageClient.View
                 _tabledata += _tabledata == starttime.ToString("yyyyMM") ? starttime.ToString("dd") : "01";
             }
             DateTime dt;
-            dt = new DateTime();
             if (DateTime.TryParseExact(_tabledata, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt))
             {
                 if (dt >= starttime && dt <= endtime)
