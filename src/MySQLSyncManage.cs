@@ -28,13 +28,13 @@ namespace Basic.MySQLManageClient
         /// </summary>
         public  void ImplementationSync()
         {
-            ImplementationSyncThread = new Thread(new ParameterizedThreadStart(ImplementationSyncThreadClass));
+            ImplementationSyncThread = new Thread(new ParameterizedThreadStart(ImplementationSyncThreadProc));
             ImplementationSyncThread.Start();           
         }
 
-        private  void ImplementationSyncThreadClass(object obj)
+        private  void ImplementationSyncThreadProc(object obj)
         {
-            string stroldini = "";
+            string strsyncini = "";
             bool IsConfiged = false;
             string sql = "";
             DataTable dt = new DataTable();
@@ -62,16 +62,16 @@ namespace Basic.MySQLManageClient
                 // Each entry ends with \0, and the block is written into [mysqld] in one go. The
                 // first line is the marker searched for below, so a rerun leaves the file
                 // untouched.
-                stroldini += "#mysql同步配置\0";
-                stroldini += "log_bin=mysql-bin\0";
-                stroldini += "server_id=" + PubClass.serverid + "\0";
-                stroldini += "replicate_do_db="+PubClass.SyncDataBase+"\0";
-                stroldini += "sync_binlog=1\0";
-                stroldini += "log_slave_updates=1\0";
-                stroldini += "relay-log=relay-bin\0";
-                stroldini += "slave_skip_errors = all\0";
-                stroldini += "read-only=0\0";
-                stroldini += "log_bin_trust_function_creators=1\0";
+                strsyncini += "#mysql同步配置\0";
+                strsyncini += "log_bin=mysql-bin\0";
+                strsyncini += "server_id=" + PubClass.serverid + "\0";
+                strsyncini += "replicate_do_db="+PubClass.SyncDataBase+"\0";
+                strsyncini += "sync_binlog=1\0";
+                strsyncini += "log_slave_updates=1\0";
+                strsyncini += "relay-log=relay-bin\0";
+                strsyncini += "slave_skip_errors = all\0";
+                strsyncini += "read-only=0\0";
+                strsyncini += "log_bin_trust_function_creators=1\0";
 
 
                 string mysqldcontent = "";
@@ -107,7 +107,7 @@ namespace Basic.MySQLManageClient
 
                     // Rewrites the whole section as the kept lines followed by the replication
                     // settings.
-                    IniManager.INIWriteItems(PubClass.myiniPath, "mysqld", mysqldcontent +stroldini);
+                    IniManager.INIWriteItems(PubClass.myiniPath, "mysqld", mysqldcontent +strsyncini);
 
                     InfoManager.InfoShow("修改" + PubClass.LocalIP + "上mysql配置文件my.ini配置文件成功，重启mysql服务...");
                     Thread.Sleep(2000);    
